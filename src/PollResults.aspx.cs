@@ -99,7 +99,9 @@ namespace ASPNET.StarterKit.Communities {
                     
 				// Fix truncates toward zero, so 37.5 draws a bar of 37 and the rounding has
 				// nothing left to round.
-				vpBar.PercentageOfProgress = (int) System.Math.Round(Conversion.Fix(votePercent));
+				// With no votes at all, NaN leaves the bar empty.
+				if (!Double.IsNaN(votePercent))
+					vpBar.PercentageOfProgress = (int) System.Math.Round(Conversion.Fix(votePercent));
 				vpBar.BackColor = barBackColor;
 				vpBar.ForeColor = barForeColor;
 				BarCell.Controls.Add(vpBar);

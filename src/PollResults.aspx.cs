@@ -112,7 +112,7 @@ namespace ASPNET.StarterKit.Communities {
 				// Choices with no votes, and polls with no votes, show only "(0%)" without a vote
 				// count.
 				if ( Double.IsNaN(votePercent) || (0 == votePercent) )
-					CountCell.Text = "(" + "0" + "%)" ;
+					CountCell.Text = "(0%)" ;
 				else
 				{
 					// "##.#" keeps at most one decimal, so 37.5 prints as "37.5".

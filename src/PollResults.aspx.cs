@@ -67,7 +67,7 @@ namespace ASPNET.StarterKit.Communities {
             }
 
 			Table PollResultTable = new Table();
-			TableRow QuestionRow, CountRow, ResultsRow;
+			TableRow QuestionRow, SeparatorRow, ResultsRow;
 			TableCell QuestionCell, CountCell, BarCell, ChoiceCell ;
 
 			PollResultTable.BorderWidth = Unit.Parse("0");
@@ -131,9 +131,9 @@ namespace ASPNET.StarterKit.Communities {
 				totalVotes = totalVotes + Convert.ToInt32(Conversion.Fix(pollResults[i]));
 			}
 			// The empty row separates the answers from the total line.
-			CountRow = new TableRow();  
-			CountRow.Cells.Add(new TableCell());
-			PollResultTable.Rows.Add(CountRow);
+			SeparatorRow = new TableRow();  
+			SeparatorRow.Cells.Add(new TableCell());
+			PollResultTable.Rows.Add(SeparatorRow);
 			
 			TableRow TotalRow = new TableRow();
 			TableCell TotalCell = new TableCell();
